@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Entitas;
 
 /// <summary>
 /// Reacts when AppPaused is added or removed: a pause closes the current session and a resume opens

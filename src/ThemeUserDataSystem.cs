@@ -1,5 +1,6 @@
 using Entitas;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 public sealed class ThemeUserDataSystem : ReactiveSystem<ConfigEntity>, IInitializeSystem
@@ -36,7 +37,7 @@ public sealed class ThemeUserDataSystem : ReactiveSystem<ConfigEntity>, IInitial
     protected override void Execute(List<ConfigEntity> entities)
     {
         // The saved Id is read from app context theme, not from the changed config entity.
-        var theme = _contexts.config.theme;
+        var theme = _contexts.app.GetGroup(AppMatcher.Theme).GetEntities().First(e => e.theme.Value == _contexts.config.themeConfig.Value).theme;
         PlayerPrefs.SetString(Key, theme.Id);
     }
 }

@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[
+App,
+Event(EventTarget.Any)
+]
+public sealed class AppInitializedComponent : IComponent
+{
+
+}

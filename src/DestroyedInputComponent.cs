@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[
+Input,
+Event(EventTarget.Self)
+]
+public sealed class DestroyedInputComponent : IComponent
+{
+
+}

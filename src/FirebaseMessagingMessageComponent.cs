@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[
+App,
+Cleanup(CleanupMode.DestroyEntity)
+]
+public sealed class FirebaseMessagingMessageComponent : IComponent
+{
+
+}

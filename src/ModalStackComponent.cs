@@ -1,0 +1,10 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[
+App
+]
+public sealed class ModalStackComponent : IComponent
+{
+
+}

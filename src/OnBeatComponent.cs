@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[
+Audio,
+Event(EventTarget.Any)
+]
+public sealed class OnBeatComponent : IComponent
+{
+
+}

@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[
+App
+]
+public sealed class PendingInitializationComponent : IComponent
+{
+    [PrimaryEntityIndex]
+    public object Value;
+}

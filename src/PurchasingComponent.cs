@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[
+App,
+Unique
+]
+public sealed class PurchasingComponent : IComponent
+{
+
+}

@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[
+Input,
+Event(EventTarget.Any)
+]
+public sealed class StartLevelComponent : IComponent
+{
+
+}

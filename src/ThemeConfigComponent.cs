@@ -1,0 +1,12 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[
+Config,
+Unique,
+Event(EventTarget.Any)
+]
+public sealed class ThemeConfigComponent : IComponent
+{
+    public IThemeConfig Value;
+}

@@ -1,0 +1,25 @@
+using DesperateDevs.Logging;
+
+public class TrackingService
+{
+    public static TrackingService Instance;
+    private readonly Logger _logger = fabl.GetLogger(typeof(TrackingService).FullName);
+
+    public void TrackSessionStart()
+    {
+        _logger.Info("Session start");
+    }
+
+    /// <summary>
+    /// Spelled so because SessionSystem calls it by this name.
+    /// </summary>
+    public void TracKSessionEnd(int seconds)
+    {
+        _logger.Info($"Session end after {seconds}s");
+    }
+
+    public void SetGdprConsent(bool consent)
+    {
+        _logger.Info($"GDPR consent: {consent}");
+    }
+}

@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[
+Game,
+Event(EventTarget.Any)
+]
+public sealed class UndoCountComponent : IComponent
+{
+    public int Value;
+}

@@ -1,0 +1,14 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[
+Game,
+Event(EventTarget.Self)
+]
+public sealed class UnfoldedComponent : IComponent
+{
+    public UnityEngine.Vector2Int Direction;
+    public UnityEngine.Vector2Int Source;
+    public UnityEngine.Vector2Int Previous;
+    public int RemainingFolds;
+}
