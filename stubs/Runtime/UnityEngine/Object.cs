@@ -26,11 +26,6 @@ namespace UnityEngine
         {
             if (original is null) throw new ArgumentNullException(nameof(original), "The Object you want to instantiate is null.");
             if (original is GameObject gameObject) return (T)(Object)Clone(gameObject, parent);
-            if (original is Component component)
-            {
-                GameObject clone = Clone(component.gameObject, parent);
-                return (T)(Object)clone.components[component.gameObject.components.IndexOf(component)];
-            }
             throw new NotSupportedException($"Instantiate of {original.GetType().Name}");
         }
 
