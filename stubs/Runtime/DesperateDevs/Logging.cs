@@ -27,11 +27,6 @@ namespace DesperateDevs.Logging
             this.name = name;
         }
 
-        public void Debug(string message) => Write("DEBUG", message);
-        public void Info(string message) => Write("INFO", message);
-        public void Warn(string message) => Write("WARN", message);
-        public void Error(string message) => Write("ERROR", message);
-
-        private void Write(string level, string message) => Console.WriteLine($"[{level}] {name}: {message}");
+        public void Info(string message) => Console.WriteLine($"[INFO] {name}: {message}");
     }
 }

@@ -11,7 +11,6 @@ namespace UnityEngine
         public static void SetString(string key, string value) => _values[key] = value;
         public static int GetInt(string key, int defaultValue = 0) => _values.TryGetValue(key, out object value) && value is int i ? i : defaultValue;
         public static void SetInt(string key, int value) => _values[key] = value;
-        public static bool HasKey(string key) => _values.ContainsKey(key);
         public static void DeleteAll() => _values.Clear();
     }
 }

@@ -8,9 +8,6 @@ namespace UnityEngine
         private readonly List<Transform> _children = new List<Transform>();
 
         public Transform parent { get; private set; }
-        public int childCount => _children.Count;
-
-        public Transform GetChild(int index) => _children[index];
 
         // Moves this transform to the end of the new parent's children; null makes it a root.
         public void SetParent(Transform parent)
