@@ -232,14 +232,19 @@ namespace Entitas.Generator
                 Line("}");
             }
 
+            static string Argument(Field field)
+            {
+                return "new" + field.Name.Substring(0, 1).ToUpperInvariant() + field.Name.Substring(1);
+            }
+
             static string Parameters(Component component)
             {
-                return string.Join(", ", component.Fields.Select(f => f.Type + " new" + f.Name.Substring(0, 1).ToUpperInvariant() + f.Name.Substring(1)));
+                return string.Join(", ", component.Fields.Select(f => f.Type + " " + Argument(f)));
             }
 
             static string Arguments(Component component)
             {
-                return string.Join(", ", component.Fields.Select(f => "new" + f.Name.Substring(0, 1).ToUpperInvariant() + f.Name.Substring(1)));
+                return string.Join(", ", component.Fields.Select(Argument));
             }
 
             void WriteEntityMembers(Component c)
@@ -252,7 +257,7 @@ namespace Entitas.Generator
                     return;
                 }
 
-                var fill = string.Concat(c.Fields.Select(f => $" component.{f.Name} = new{f.Name.Substring(0, 1).ToUpperInvariant()}{f.Name.Substring(1)};"));
+                var fill = string.Concat(c.Fields.Select(f => $" component.{f.Name} = {Argument(f)};"));
                 Line($"    public {c.Name}Component {Lower(c.Name)} {{ get {{ return ({c.Name}Component)GetComponent({index}); }} }}");
                 Line($"    public bool has{c.Name} {{ get {{ return HasComponent({index}); }} }}");
                 Line($"    public void Add{c.Name}({Parameters(c)}) {{ var component = new {c.Name}Component();{fill} AddComponent({index}, component); }}");
