@@ -53,11 +53,6 @@ namespace Entitas
             return entity;
         }
 
-        public TEntity[] GetEntities()
-        {
-            return _entities.ToArray();
-        }
-
         /// <summary>
         /// One group per matcher: asking twice gives the same group, which follows every change of components.
         /// </summary>

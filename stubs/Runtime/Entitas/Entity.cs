@@ -10,9 +10,7 @@ namespace Entitas
 
     public interface IEntity
     {
-        int creationIndex { get; }
         bool HasComponent(int index);
-        IComponent GetComponent(int index);
     }
 
     public delegate void EntityComponentChanged(Entity entity, int index, IComponent component);

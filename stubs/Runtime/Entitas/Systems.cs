@@ -50,7 +50,6 @@ namespace Entitas
 
     public interface ICollector
     {
-        int count { get; }
         IEnumerable<TCast> GetCollectedEntities<TCast>();
         void ClearCollectedEntities();
     }
@@ -75,8 +74,6 @@ namespace Entitas
                 if (groupEvents[i] != GroupEvent.Added) groups[i].OnEntityRemoved += Collect;
             }
         }
-
-        public int count => collectedEntities.Count;
 
         public IEnumerable<TCast> GetCollectedEntities<TCast>()
         {
