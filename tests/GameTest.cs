@@ -26,12 +26,11 @@ public abstract class GameTest : IDisposable
     protected Contexts Contexts => Contexts.sharedInstance;
     protected string Output => _output.ToString();
 
-    protected GameController Start(bool continueWithGdprConsent = false)
+    protected void Start(bool continueWithGdprConsent = false)
     {
         Controller = new GameObject("Game").AddComponent<GameController>();
         Controller.continueWithGdprConsent = continueWithGdprConsent;
         Controller.Start();
-        return Controller;
     }
 
     public void Dispose()

@@ -61,7 +61,7 @@ namespace Entitas
             if (!_groups.TryGetValue(matcher, out var group))
             {
                 group = new Group<TEntity>(matcher);
-                foreach (var entity in _entities) group.HandleEntity(entity, -1, null, silently: true);
+                foreach (var entity in _entities) group.HandleEntity(entity, -1, null);
                 _groups.Add(matcher, group);
                 foreach (var index in matcher.indices)
                 {
@@ -136,19 +136,19 @@ namespace Entitas
 
         public int count => _entities.Count;
 
-        public void HandleEntity(TEntity entity, int index, IComponent component, bool silently = false)
+        public void HandleEntity(TEntity entity, int index, IComponent component)
         {
             var contains = _entities.Contains(entity);
             if (_matcher.Matches(entity) == contains) return;
             if (contains)
             {
                 _entities.Remove(entity);
-                if (!silently) OnEntityRemoved?.Invoke(this, entity, index, component);
+                OnEntityRemoved?.Invoke(this, entity, index, component);
             }
             else
             {
                 _entities.Add(entity);
-                if (!silently) OnEntityAdded?.Invoke(this, entity, index, component);
+                OnEntityAdded?.Invoke(this, entity, index, component);
             }
         }
 
