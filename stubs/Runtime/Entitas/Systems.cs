@@ -120,12 +120,12 @@ namespace Entitas
     /// </summary>
     public abstract class ReactiveSystem<TEntity> : IExecuteSystem where TEntity : class, IEntity
     {
-        readonly ICollector<TEntity> _collector;
+        readonly ICollector[] _collectors;
         readonly List<TEntity> _buffer = new List<TEntity>();
 
         protected ReactiveSystem(IContext<TEntity> context)
         {
-            _collector = GetTrigger(context);
+            _collectors = new ICollector[] { GetTrigger(context) };
         }
 
         protected abstract ICollector<TEntity> GetTrigger(IContext<TEntity> context);
@@ -134,7 +134,7 @@ namespace Entitas
 
         public void Execute()
         {
-            Run(_buffer, new ICollector[] { _collector }, Filter, Execute);
+            Run(_buffer, _collectors, Filter, Execute);
         }
 
         internal static void Run<T>(List<T> buffer, ICollector[] collectors, System.Func<T, bool> filter, System.Action<List<T>> execute)
