@@ -36,7 +36,7 @@ public sealed class SessionSystem : Entitas.ReactiveSystem<AppEntity>
             // Whole seconds since the session started. For example, a start at 10:00:00 and a
             // pause at 10:02:30.9 give 150.
             var duration = (int) (TimeService.UtcNow - _contexts.app.sessionStart.Value).TotalSeconds;
-            TrackingService.TracKSessionEnd(duration);
+            TrackingService.TrackSessionEnd(duration);
         }
         else
         {

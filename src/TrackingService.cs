@@ -10,10 +10,7 @@ public class TrackingService
         _logger.Info("Session start");
     }
 
-    /// <summary>
-    /// Spelled so because SessionSystem calls it by this name.
-    /// </summary>
-    public void TracKSessionEnd(int seconds)
+    public void TrackSessionEnd(int seconds)
     {
         _logger.Info($"Session end after {seconds}s");
     }
