@@ -34,9 +34,9 @@ public class TimeService
     /// Shows the two largest units. For example, 1 day 3 hours 20 minutes gives "1d 3h", and 75
     /// seconds gives "1m 15s".
     /// </summary>
-    public string GetReadableTimeSpan(DateTime starDate, DateTime endDate)
+    public string GetReadableTimeSpan(DateTime startDate, DateTime endDate)
     {
-        var span = endDate - starDate;
+        var span = endDate - startDate;
         if (span.TotalDays >= 1)
         {
             return $"{(int) span.TotalDays}{D} {span.Hours}{H}";
