@@ -12,7 +12,7 @@ public sealed class AnyTutorialEventSystem : Entitas.ReactiveSystem<GameEntity> 
         _listenerBuffer = new System.Collections.Generic.List<IAnyTutorialListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.Tutorial)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.Tutorial));
     }
     protected override bool Filter(GameEntity entity) {
         return entity.isTutorial;

@@ -11,7 +11,7 @@ public sealed class AnyTutorialRemovedEventSystem : Entitas.ReactiveSystem<GameE
         _listenerBuffer = new System.Collections.Generic.List<IAnyTutorialRemovedListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Removed<GameEntity>(GameMatcher.Tutorial)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Removed(GameMatcher.Tutorial));
     }
     /// <summary>
     /// Entities that got Tutorial back before this system ran are skipped, so a remove then re-add

@@ -12,7 +12,7 @@ public sealed class AnyTutorialStepEventSystem : Entitas.ReactiveSystem<GameEnti
         _listenerBuffer = new System.Collections.Generic.List<IAnyTutorialStepListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.TutorialStep)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.TutorialStep));
     }
     protected override bool Filter(GameEntity entity) {
         // Guards against an entity whose step was removed again after being collected, which would

@@ -12,7 +12,7 @@ public sealed class AnyUndoCountEventSystem : Entitas.ReactiveSystem<GameEntity>
         _listenerBuffer = new System.Collections.Generic.List<IAnyUndoCountListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.UndoCount)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.UndoCount));
     }
     protected override bool Filter(GameEntity entity) {
         // Skips entities that lost UndoCount before this system ran, since reading the component

@@ -12,7 +12,7 @@ public sealed class AnyUpBeatEventSystem : Entitas.ReactiveSystem<AudioEntity> {
         _listenerBuffer = new System.Collections.Generic.List<IAnyUpBeatListener>();
     }
     protected override Entitas.ICollector<AudioEntity> GetTrigger(Entitas.IContext<AudioEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<AudioEntity>(context, new Entitas.TriggerOnEvent<AudioEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<AudioEntity>(AudioMatcher.UpBeat)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(AudioMatcher.UpBeat));
     }
     protected override bool Filter(AudioEntity entity) {
         // An UpBeat flag that was set and cleared again before this system ran produces no

@@ -12,7 +12,7 @@ public sealed class AnyVibrationEnabledEventSystem : Entitas.ReactiveSystem<AppE
         _listenerBuffer = new System.Collections.Generic.List<IAnyVibrationEnabledListener>();
     }
     protected override Entitas.ICollector<AppEntity> GetTrigger(Entitas.IContext<AppEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<AppEntity>(context, new Entitas.TriggerOnEvent<AppEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<AppEntity>(AppMatcher.VibrationEnabled)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(AppMatcher.VibrationEnabled));
     }
     protected override bool Filter(AppEntity entity) {
         // If vibration was turned off again before this system ran, the enable is dropped rather

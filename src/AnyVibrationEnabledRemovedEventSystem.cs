@@ -12,7 +12,7 @@ public sealed class AnyVibrationEnabledRemovedEventSystem : Entitas.ReactiveSyst
         _listenerBuffer = new System.Collections.Generic.List<IAnyVibrationEnabledRemovedListener>();
     }
     protected override Entitas.ICollector<AppEntity> GetTrigger(Entitas.IContext<AppEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<AppEntity>(context, new Entitas.TriggerOnEvent<AppEntity>[]{Entitas.TriggerOnEventMatcherExtension.Removed<AppEntity>(AppMatcher.VibrationEnabled)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Removed(AppMatcher.VibrationEnabled));
     }
     protected override bool Filter(AppEntity entity) {
         // If vibration was turned back on before this system ran, no removal is sent, so listeners

@@ -7,7 +7,7 @@ public sealed class AppDestroyedEventSystem : Entitas.ReactiveSystem<AppEntity> 
         _listenerBuffer = new System.Collections.Generic.List<IAppDestroyedListener>();
     }
     protected override Entitas.ICollector<AppEntity> GetTrigger(Entitas.IContext<AppEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<AppEntity>(context, new Entitas.TriggerOnEvent<AppEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<AppEntity>(AppMatcher.Destroyed)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(AppMatcher.Destroyed));
     }
     protected override bool Filter(AppEntity entity) {
         // Entities with no AppDestroyedListener are filtered out, so the listener component is

@@ -7,7 +7,7 @@ public sealed class DestroyedInputEventSystem : Entitas.ReactiveSystem<InputEnti
         _listenerBuffer = new System.Collections.Generic.List<IDestroyedInputListener>();
     }
     protected override Entitas.ICollector<InputEntity> GetTrigger(Entitas.IContext<InputEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<InputEntity>(context, new Entitas.TriggerOnEvent<InputEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<InputEntity>(InputMatcher.DestroyedInput)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(InputMatcher.DestroyedInput));
     }
     protected override bool Filter(InputEntity entity) {
         // Requires the listener component so Execute can read it unconditionally; entities without

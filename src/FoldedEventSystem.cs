@@ -7,7 +7,7 @@ public sealed class FoldedEventSystem : Entitas.ReactiveSystem<GameEntity> {
         _listenerBuffer = new System.Collections.Generic.List<IFoldedListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.Folded)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.Folded));
     }
     protected override bool Filter(GameEntity entity) {
         // Both components must be present, since Execute reads the fold data and the listener list

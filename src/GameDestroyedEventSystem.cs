@@ -7,7 +7,7 @@ public sealed class GameDestroyedEventSystem : Entitas.ReactiveSystem<GameEntity
         _listenerBuffer = new System.Collections.Generic.List<IGameDestroyedListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.Destroyed)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.Destroyed));
     }
     protected override bool Filter(GameEntity entity) {
         // Entities without GameDestroyedListener are dropped, so reading the listener list in

@@ -8,7 +8,7 @@ public sealed class GridPositionEventSystem : Entitas.ReactiveSystem<GameEntity>
         _listenerBuffer = new System.Collections.Generic.List<IGridPositionListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.GridPosition)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.GridPosition));
     }
     protected override bool Filter(GameEntity entity) {
         // Requires both the position and its listener, so Execute can read each unconditionally.

@@ -7,7 +7,7 @@ public sealed class LevelShapeEventSystem : Entitas.ReactiveSystem<GameEntity> {
         _listenerBuffer = new System.Collections.Generic.List<ILevelShapeListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.LevelShape)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.LevelShape));
     }
     protected override bool Filter(GameEntity entity) {
         // Only entities holding both the shape and a listener reach Execute, which reads both

@@ -7,7 +7,7 @@ public sealed class Position3EventSystem : Entitas.ReactiveSystem<GameEntity> {
         _listenerBuffer = new System.Collections.Generic.List<IPosition3Listener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.Position3)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.Position3));
     }
     protected override bool Filter(GameEntity entity) {
         // Both components are required because Execute reads them without checking.

@@ -7,7 +7,7 @@ public sealed class TileCompleteEventSystem : Entitas.ReactiveSystem<GameEntity>
         _listenerBuffer = new System.Collections.Generic.List<ITileCompleteListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.TileComplete)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.TileComplete));
     }
     protected override bool Filter(GameEntity entity) {
         // A flag cleared again before this system ran, or an entity with no listener, sends

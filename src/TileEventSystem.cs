@@ -7,7 +7,7 @@ public sealed class TileEventSystem : Entitas.ReactiveSystem<GameEntity> {
         _listenerBuffer = new System.Collections.Generic.List<ITileListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.Tile)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.Tile));
     }
     protected override bool Filter(GameEntity entity) {
         // Both components are required, since Execute reads the tile and its listeners without

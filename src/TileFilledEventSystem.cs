@@ -7,7 +7,7 @@ public sealed class TileFilledEventSystem : Entitas.ReactiveSystem<GameEntity> {
         _listenerBuffer = new System.Collections.Generic.List<ITileFilledListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.TileFilled)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.TileFilled));
     }
     protected override bool Filter(GameEntity entity) {
         // An entity whose fill was removed again before this system ran is skipped, so the

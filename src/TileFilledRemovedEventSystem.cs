@@ -7,7 +7,7 @@ public sealed class TileFilledRemovedEventSystem : Entitas.ReactiveSystem<GameEn
         _listenerBuffer = new System.Collections.Generic.List<ITileFilledRemovedListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Removed<GameEntity>(GameMatcher.TileFilled)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Removed(GameMatcher.TileFilled));
     }
     protected override bool Filter(GameEntity entity) {
         // If TileFilled was added back before this system ran, no removal is reported.

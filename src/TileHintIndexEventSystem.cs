@@ -7,7 +7,7 @@ public sealed class TileHintIndexEventSystem : Entitas.ReactiveSystem<GameEntity
         _listenerBuffer = new System.Collections.Generic.List<ITileHintIndexListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.TileHintIndex)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.TileHintIndex));
     }
     protected override bool Filter(GameEntity entity) {
         // Requires both the component and its listener, since Execute reads both without checks.

@@ -7,7 +7,7 @@ public sealed class TileHintIndexRemovedEventSystem : Entitas.ReactiveSystem<Gam
         _listenerBuffer = new System.Collections.Generic.List<ITileHintIndexRemovedListener>();
     }
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Removed<GameEntity>(GameMatcher.TileHintIndex)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Removed(GameMatcher.TileHintIndex));
     }
     protected override bool Filter(GameEntity entity) {
         // A hint index restored before this system ran suppresses the removal notice.
